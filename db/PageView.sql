@@ -1,0 +1,1 @@
+create table if not exists PageView(TjCurrentPage text, TjCurrentName text, TjPreviousPage text, TjPreviousName text, TjUserName text, TjIp text, TjNodeName text, TjProName text, TjUserId int, TJSeeStoreId int, TjNodeId int, TjProId int);
