@@ -18,7 +18,7 @@ namespace AF.AFBLL.TJ
             {
                 foreach (var field in fields)
                 {
-                    command.Parameters.AddWithValue(field.Name, field.GetValue(this));
+                    command.Parameters.AddWithValue(field.Name, field.GetValue(this) ?? System.DBNull.Value);
                 }
                 connection.Open();
                 command.ExecuteNonQuery();
