@@ -1,4 +1,3 @@
-# Installs, builds and starts the site at http://localhost:8080/Index.aspx
 apt-get update && apt-get install -y mono-fastcgi-server4 nginx-light postgresql curl
 pg_ctlcluster 15 main start
 su postgres -c "psql -c \"alter user postgres password 'pg'\" -f -" < db/PageView.sql

@@ -1,4 +1,3 @@
-# Starts the site, sends page views and reads the PageView rows back
 sh run.sh
 p=0 f=0
 q() { su postgres -c "psql -qtAc \"$1\""; }
